@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+namespace PowerPointCtrl3
+{
+	static class Program
+	{
+		[MTAThread]
+		static void Main()
+		{
+			Application.Run(new Form1());
+		}
+	}
+}
