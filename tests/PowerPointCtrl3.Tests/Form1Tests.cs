@@ -132,11 +132,13 @@ namespace PowerPointCtrl3.Tests
             Click(form, "servicePage", "moveRight");
         }
 
-        private static void SelectFile(Form1 form, string services, string file)
+        private static void StartSlideshowOnBothServices(Form1 form, string services, string file)
         {
             Find<TextBox>(form, "collabUrl").Text = services + "collaborationService";
             Click(form, "filePage", "getFilesButton");
             Find<ListBox>(form, "fileBox").SelectedItem = file;
+            SynchronizeBothServices(form, services);
+            Click(form, "controlPage", "startButton");
         }
 
         [Fact]
@@ -223,9 +225,7 @@ namespace PowerPointCtrl3.Tests
             string services = StartStub(slideshowData);
             using (Form1 form = Open())
             {
-                SelectFile(form, services, "anna/PowerPoint/plan.ppt");
-                SynchronizeBothServices(form, services);
-                Click(form, "controlPage", "startButton");
+                StartSlideshowOnBothServices(form, services, "anna/PowerPoint/plan.ppt");
 
                 AssertStubPrinted("slideshowService1: anna/PowerPoint/plan.ppt at slide 1",
                     "slideshowService2: anna/PowerPoint/plan.ppt at slide 1");
@@ -252,9 +252,7 @@ namespace PowerPointCtrl3.Tests
             string services = StartStub(slideshowData);
             using (Form1 form = Open())
             {
-                SelectFile(form, services, "weldavel/PowerPoint/talk.ppt");
-                SynchronizeBothServices(form, services);
-                Click(form, "controlPage", "startButton");
+                StartSlideshowOnBothServices(form, services, "weldavel/PowerPoint/talk.ppt");
                 Click(form, "controlPage", "nextButton");
                 Click(form, "controlPage", "previousButton");
 
@@ -273,9 +271,7 @@ namespace PowerPointCtrl3.Tests
             string services = StartStub(slideshowData);
             using (Form1 form = Open())
             {
-                SelectFile(form, services, "weldavel/PowerPoint/talk.ppt");
-                SynchronizeBothServices(form, services);
-                Click(form, "controlPage", "startButton");
+                StartSlideshowOnBothServices(form, services, "weldavel/PowerPoint/talk.ppt");
                 Click(form, "controlPage", "stopButton");
 
                 AssertStubPrinted("slideshowService1: weldavel/PowerPoint/talk.ppt at slide 1",
