@@ -14,6 +14,8 @@ namespace PowerPointCtrl3
 	{
         private PocketDiscoveryImplService discoveryService;
         private CollaborationService.CollaborationImplService collabService;
+        private const string dsUrlPath = @"\discoveryServiceUrl.txt";
+        private FileAccess dsUrlFile = new FileAccess(dsUrlPath);
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage servicePage;
 		private System.Windows.Forms.TabPage controlPage;
@@ -57,6 +59,8 @@ namespace PowerPointCtrl3
 
             discoveryService = new PocketDiscoveryImplService();
             collabService = new CollaborationService.CollaborationImplService();
+            if (System.IO.File.Exists(dsUrlPath))
+                dsUrl.Text = dsUrlFile.ReadLineAndClose();
 		}
 
         private string[] searchForPPTServices()
@@ -401,6 +405,7 @@ namespace PowerPointCtrl3
 
         private void searchButton_Click(object sender, EventArgs e)
         {
+            dsUrlFile.WriteLineAndClose(dsUrl.Text);
             availableServices.Items.Clear();
             synchronizedServices.Items.Clear();
             string[] services = searchForPPTServices();

@@ -280,5 +280,20 @@ namespace PowerPointCtrl3.Tests
                     "slideshowService2: stopped");
             }
         }
+
+        [Fact]
+        public void TheLastSearchedDiscoveryUrlIsThereAtTheNextStart()
+        {
+            string services = StartStub(slideshowData);
+            using (Form1 form = Open())
+            {
+                Search(form, services);
+            }
+
+            using (Form1 form = Open())
+            {
+                Assert.Equal(services + "pocketDiscoveryService", Find<TextBox>(form, "dsUrl").Text);
+            }
+        }
     }
 }
