@@ -34,7 +34,7 @@ namespace PowerPointCtrl3
 		private System.Windows.Forms.Button nextButton;
 		private System.Windows.Forms.ContextMenu avServMenu;
 		private System.Windows.Forms.MenuItem menuItem1;
-		private System.Windows.Forms.ContextMenu synSercMenu;
+		private System.Windows.Forms.ContextMenu synServMenu;
 		private System.Windows.Forms.MenuItem menuItem2;
         private System.Windows.Forms.TabPage filePage;
         private System.Windows.Forms.TextBox collabUrl;
@@ -134,7 +134,7 @@ namespace PowerPointCtrl3
             this.moveLeft = new System.Windows.Forms.Button();
             this.moveRight = new System.Windows.Forms.Button();
             this.synchronizedServices = new System.Windows.Forms.ListBox();
-            this.synSercMenu = new System.Windows.Forms.ContextMenu();
+            this.synServMenu = new System.Windows.Forms.ContextMenu();
             this.menuItem2 = new System.Windows.Forms.MenuItem();
             this.availableServices = new System.Windows.Forms.ListBox();
             this.avServMenu = new System.Windows.Forms.ContextMenu();
@@ -281,15 +281,15 @@ namespace PowerPointCtrl3
             // 
             // synchronizedServices
             // 
-            this.synchronizedServices.ContextMenu = this.synSercMenu;
+            this.synchronizedServices.ContextMenu = this.synServMenu;
             this.synchronizedServices.Location = new System.Drawing.Point(140, 142);
             this.synchronizedServices.Name = "synchronizedServices";
             this.synchronizedServices.Size = new System.Drawing.Size(100, 100);
             this.synchronizedServices.TabIndex = 4;
             // 
-            // synSercMenu
+            // synServMenu
             // 
-            this.synSercMenu.MenuItems.Add(this.menuItem2);
+            this.synServMenu.MenuItems.Add(this.menuItem2);
             // 
             // menuItem2
             // 
